@@ -49,7 +49,6 @@ namespace UnityEngine.UI
         /// </summary>
         public bool isOn
         {
-            get { return on; }
             set
             {
                 if (on != value)
