@@ -70,11 +70,11 @@ public class Level : object
         }
         else if (type == 4)
         {
-            if (this.result == (num1 / num2))
+            if (this.result * num2 == num1)
             {
                 result = true;
             }
-            else if (this.result == (num2 / num1))
+            else if (this.result * num1 == num2)
             {
                 result = true;
             }

@@ -45,7 +45,7 @@ public class ScoreRule
         {
             if (time >= 17)
             {
-                result = 6400;
+                result = 6800;
             }
             else if (time > 0)
             {

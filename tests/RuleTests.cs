@@ -81,6 +81,7 @@ public class RuleTests : GameTest
         level.type = 4;
         Assert.True(level.valid(20, 4));
         Assert.True(level.valid(4, 20));
+        Assert.False(level.valid(4, 22));
         level.type = 5;
         Assert.False(level.valid(2, 3));
     }
@@ -89,7 +90,7 @@ public class RuleTests : GameTest
     [InlineData(0, 17, 3400)]
     [InlineData(4, 16, 3200)]
     [InlineData(4, 0, 200)]
-    [InlineData(5, 17, 6400)]
+    [InlineData(5, 17, 6800)]
     [InlineData(9, 1, 400)]
     [InlineData(10, 0, 600)]
     [InlineData(14, 2, 1200)]
