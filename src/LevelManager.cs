@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class LevelManager : object
+public class LevelManager
 {
     /// <summary>
     /// Builds one question. type 1 to 4 picks the operation, name is the level number, and qindex
