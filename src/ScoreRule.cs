@@ -9,13 +9,13 @@ public class ScoreRule
     /// </summary>
     public static int getLevelPoint(int name)
     {
-        int lelvel = 0;
+        int levelPoint = 0;
         if (name >= 1)
         {
-            lelvel = initLevelPoint + ((name - 1) * 10000);
+            levelPoint = initLevelPoint + ((name - 1) * 10000);
         }
 
-        return lelvel;
+        return levelPoint;
     }
 
     /// <summary>
