@@ -25,19 +25,19 @@ public class ScoreManaer : MonoBehaviour
     /// </summary>
     public static int saveHistoryScore()
     {
-        int checkPoint = 0;
+        int rank = 0;
         string objStr = PlayerPrefs.GetString(currentKey);
         if (objStr != null && objStr.Length > 0)
         {
             Score score = JsonUtility.FromJson<Score>(objStr);
             if (score.score > 0)
             {
-                checkPoint = saveScore(score);
+                rank = saveScore(score);
             }
         }
 
         PlayerPrefs.DeleteKey(currentKey);
-        return checkPoint;
+        return rank;
     }
 
     public static void clearAll()
@@ -66,7 +66,7 @@ public class ScoreManaer : MonoBehaviour
             scoreKeyMode = scoreKey + score.mode;
         }
 
-        int checkPoint = 0;
+        int rank = 0;
         ScoreSort sortModel = getScoreSort(scoreKeyMode);
         if (sortModel != null && sortModel.scorelist != null && sortModel.scorelist.Count > 0)
         {
@@ -78,7 +78,7 @@ public class ScoreManaer : MonoBehaviour
                 if (score.score >= rankScore.score)
                 {
                     index = i;
-                    checkPoint = (i + 1);
+                    rank = (i + 1);
                     break;
                 }
             }
@@ -115,7 +115,7 @@ public class ScoreManaer : MonoBehaviour
             PlayerPrefs.SetString(scoreKeyMode, objStr);
         }
 
-        return checkPoint;
+        return rank;
     }
 
     /// <summary>
